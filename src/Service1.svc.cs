@@ -15,6 +15,7 @@ namespace Test
         /// Returns one page of the gallery as an HTML table string, wrapped in JSON. Pages are
         /// 1-based. Page 1 is built without the hover zoom; every later page has it.
         /// </summary>
+        [OperationContract]
         [WebGet(ResponseFormat = WebMessageFormat.Json)]
         public string ProduceHTML(int PageIndex, int NbItemByPage, int NbItemByLine, string Action)
         {
