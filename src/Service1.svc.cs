@@ -36,7 +36,7 @@ namespace Test
             }
             else
             {
-                //the imageWitZoom param must be true
+                //the imageWidthZoom param must be true
                 indiceMax = NbItemByPage * (PageIndex) - 1;
                 // This works out to NbItemByPage * (PageIndex - 1). For example, with PageIndex 3
                 // and NbItemByPage 12, indiceMax is 35 and indiceMin is 24, so entries 24 to 35
