@@ -20,8 +20,6 @@ namespace Test
         public string ProduceHTML(int PageIndex, int NbItemByPage, int NbItemByLine, string Action)
         {
             List<ImageLinkData> list = null;
-            
-            string html = string.Empty;
 
             int indiceMax = 0;
             int indiceMin = 0;
@@ -31,8 +29,7 @@ namespace Test
             if (PageIndex == 1)
             {
                 list =  DataRepository.listImageLinkData.Take(NbItemByPage).ToList();
-                html = HtmlBuilder.BuildHtml(list, NbItemByLine, false);
-                return html;
+                return HtmlBuilder.BuildHtml(list, NbItemByLine, false);
             }
             else
             {
@@ -46,8 +43,7 @@ namespace Test
                 // A page past the end of the list yields an empty list, and BuildHtml turns that
                 // into an empty string. A short last page yields only the entries that remain.
                 list =  DataRepository.listImageLinkData.Skip(indiceMin).Take(NbItemByPage).ToList();
-                html = HtmlBuilder.BuildHtml(list, NbItemByLine, true);
-                return html;
+                return HtmlBuilder.BuildHtml(list, NbItemByLine, true);
             }
         }
     }
